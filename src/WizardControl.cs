@@ -35,6 +35,9 @@ namespace Wizard
             // stepping back. With bound pages, the flag is true only while that selection change
             // runs.
             IsNavigatingBack = false;
+            // Static pages added or removed after the selection change the selected page's
+            // buttons, so it is activated again with them reset.
+            if(ArePagesStatic && SelectedIndex != -1) ActivateSelectedPage();
             EnsureDeafultSelection();
         }
         private void EnsureDeafultSelection() {
@@ -91,12 +94,15 @@ namespace Wizard
         public NavigationElementsCollection NavigationElements { get; } = new NavigationElementsCollection();
 
         private PageContext _currentNavigator;
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e) {
+            base.OnSelectionChanged(e);
+            ActivateSelectedPage();
+        }
         /// <summary>
         /// Detach first so the old page's handle throws from here on. Defaults are reset before
         /// OnActivated so the new page's changes win.
         /// </summary>
-        protected override void OnSelectionChanged(SelectionChangedEventArgs e) {
-            base.OnSelectionChanged(e);
+        private void ActivateSelectedPage() {
             _currentNavigator?.DetachFromWizard();
             _currentNavigator = null;
             UpdateNavigationElements();
