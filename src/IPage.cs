@@ -5,8 +5,8 @@ namespace Wizard
     public interface IPage
     {
         /// <summary>
-        /// Called on every selection of this page with a fresh context, valid only until the
-        /// selection changes again.
+        /// Called on every selection of this page, and again when static pages are added or
+        /// removed, with a fresh context, valid only until the next such call.
         /// </summary>
         void OnActivated(IPageContext pageContext);
     }
