@@ -127,7 +127,7 @@ namespace Wizard
         internal void InvokeNext() {
             if(!_currentNavigator?.ConfirmNavigatingNext() ?? false) 
                 return;
-            if(SelectedIndex + 1 <= Items.Count) {
+            if(SelectedIndex + 1 < Items.Count) {
                 IsNavigatingBack = false;
                 SelectedIndex++;
             }
