@@ -38,9 +38,9 @@ namespace Wizard
             // Static pages added or removed after the selection change the selected page's
             // buttons, so it is activated again with them reset.
             if(ArePagesStatic && SelectedIndex != -1) ActivateSelectedPage();
-            EnsureDeafultSelection();
+            EnsureDefaultSelection();
         }
-        private void EnsureDeafultSelection() {
+        private void EnsureDefaultSelection() {
             // An empty list keeps -1.
             if(SelectedIndex == -1 && Items.Count > 0) SelectedIndex = 0;
         }
