@@ -10,9 +10,9 @@ namespace Wizard
         private readonly PageContext _pageContext;
         private readonly NavigationElement _element;
 
-        public PageElement(PageContext navigator, NavigationElement pageContext) { 
-            _pageContext = navigator;
-            _element = pageContext;
+        public PageElement(PageContext pageContext, NavigationElement element) { 
+            _pageContext = pageContext;
+            _element = element;
         }
 
         public string Text {
